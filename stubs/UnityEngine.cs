@@ -219,7 +219,7 @@ namespace UnityEngine
 		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
 	}
 
-	public enum TextAnchor { UpperLeft, LowerRight }
+	public enum TextAnchor { LowerRight }
 
 	public class GUIStyleState
 	{
