@@ -107,11 +107,10 @@ namespace UnityEngine
 		public Transform transform { get { return gameObject.transform; } }
 		public T GetComponent<T> () where T : Component { return gameObject.GetComponent<T> (); }
 
-		internal void Invoke (string method, object value = null)
+		internal object Invoke (string method, object value = null)
 		{
 			var m = GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (m != null)
-				m.Invoke (this, m.GetParameters ().Length == 0 ? null : new[] { value });
+			return m == null ? null : m.Invoke (this, m.GetParameters ().Length == 0 ? null : new[] { value });
 		}
 	}
 
@@ -128,7 +127,7 @@ namespace UnityEngine
 		// Runs the coroutine to its end at once; waits are not kept.
 		public void StartCoroutine (string method)
 		{
-			var routine = (IEnumerator)GetType ().GetMethod (method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke (this, null);
+			var routine = (IEnumerator)Invoke (method);
 			while (routine.MoveNext ()) {}
 		}
 	}
@@ -207,16 +206,15 @@ namespace UnityEngine
 		}
 	}
 
+	// Nothing is drawn, so a position and a colour keep nothing.
 	public struct Rect
 	{
-		public float x, y, width, height;
-		public Rect (float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; }
+		public Rect (float x, float y, float width, float height) {}
 	}
 
 	public struct Color
 	{
-		public float r, g, b, a;
-		public Color (float r, float g, float b, float a) { this.r = r; this.g = g; this.b = b; this.a = a; }
+		public Color (float r, float g, float b, float a) {}
 	}
 
 	public enum TextAnchor { LowerRight }
@@ -238,7 +236,7 @@ namespace UnityEngine
 		public GUIStyle button = new GUIStyle ();
 	}
 
-	// Each control drawn is printed. The host's press is the only input: GUI.Button answers true for
+	// Each control drawn with text is printed. The host's press is the only input: GUI.Button answers true for
 	// the button whose label the host set in pressed for that OnGUI pass.
 	public static class GUI
 	{
@@ -266,10 +264,8 @@ namespace UnityEngine.UI
 
 	public class Text : MonoBehaviour
 	{
-		private string value = string.Empty;
 		public string text {
-			get { return value; }
-			set { this.value = value; Debug.Log (gameObject.name + " reads " + value); }
+			set { Debug.Log (gameObject.name + " reads " + value); }
 		}
 	}
 }

@@ -8,8 +8,8 @@ using Xunit;
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
 /// <summary>
-/// Builds the example host's scene for each test, with fresh progress and ad state, and gathers what
-/// the scene prints.
+/// Builds the example host's scene for each test, with the progress cleared and the static state the
+/// tests change set back, and gathers what the scene prints.
 /// </summary>
 public abstract class SceneTest : IDisposable
 {
