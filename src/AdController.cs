@@ -161,13 +161,12 @@ public class AdController : MonoBehaviour {
 		AdConstants.sawRewardedAd = false;
 		AdConstants.showAd = true;
 		AdConstants.isRewardedAd = true;
-		// The loop stops early once showAd goes false. Otherwise it tries networks 1, 2, 3 in
-		// turn. Only the count of '+'-separated entries is used, not their text, so "a+b" tries
-		// networks 1 and 2.
+		// The loop stops early once showAd goes false. Otherwise it tries the '+'-separated
+		// networks in the order the preference lists them.
 		for(int i = 0; AdConstants.showAd&&i < set_to_show_rewarded_video.Length; i++)
 		{
 			Debug.Log("cvcc "+i);
-			DecideRewardedVideoAd(i+1);
+			DecideRewardedVideoAd(int.Parse(set_to_show_rewarded_video[i]));
 		}
 		// Leaves isRewardedAd false once every try has been made.
 		if(AdConstants.isRewardedAd)

@@ -99,6 +99,8 @@ public class AdTests : SceneTest
 		AdColony.hasAd = false;
 		Assert.Contains ("Unity Ads: rewardedVideo shown", Printed (controller.ShowRewardedVideo));
 		Assert.Equal (10, AdConstants.testCoins);
+		AdConstants.rewardVideoPref = "3+2";
+		Assert.Contains ("Vungle: video shown", Printed (controller.ShowRewardedVideo));
 	}
 
 	[Fact]

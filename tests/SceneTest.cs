@@ -26,6 +26,7 @@ public abstract class SceneTest : IDisposable
 		AdConstants.timeWhenLastAdShowed = -AdConstants.minimumSecondsBetweenAds;
 		AdConstants.adGlobalPriority = 0;
 		AdConstants.onGameoverIsGlobalPriorityOn = 0;
+		AdConstants.rewardVideoPref = "1+2+3";
 		AdConstants.testCoins = 0;
 		AdConstants.isRewardedAd = false;
 		AdColony.hasAd = Advertisement.hasAd = true;

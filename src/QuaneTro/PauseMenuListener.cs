@@ -19,6 +19,7 @@ namespace QuaneTro
 		// Use this for initialization
 		void Start ()
 		{
+			m_prevState = GameManager.currentState;
 
 
 
